@@ -16,7 +16,7 @@ namespace PTZRemote {
             if (mutex.WaitOne(TimeSpan.Zero, true)) {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
-                Application.Run(new frmMain());
+                Application.Run(new MainApplicationContext());
                 mutex.ReleaseMutex();
             } else {
 
