@@ -12,5 +12,23 @@ namespace PTZRemote.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
+        public string CameraAddress {
+            get {
+                return ((string)(this["CameraAddress"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1259")]
+        public int CameraPort {
+            get {
+                return ((int)(this["CameraPort"]));
+            }
+        }
     }
 }
