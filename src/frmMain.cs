@@ -55,23 +55,22 @@ namespace PTZRemote
 
         private void btn_MouseDown(object sender, MouseEventArgs e)
         {
-            PictureBox button = (PictureBox)sender;
-            button.Image = (Image)Resources.ResourceManager.GetObject(button.Name + "Active");
-            string[] command;
-            if (commands.TryGetValue(button.Name, out command))
-            {
-                this.Send(command[0], command[1]);
-            }
+            this.Press((PictureBox)sender, "Active", 0);
         }
 
         private void btn_MouseUp(object sender, MouseEventArgs e)
         {
-            PictureBox button = (PictureBox)sender;
-            button.Image = (Image)Resources.ResourceManager.GetObject(button.Name);
+            this.Press((PictureBox)sender, "", 2);
+        }
+
+        // shows the button's art with the given suffix and sends its press (from 0) or release (from 2) command, if it has one
+        private void Press(PictureBox button, string art, int first)
+        {
+            button.Image = (Image)Resources.ResourceManager.GetObject(button.Name + art);
             string[] command;
             if (commands.TryGetValue(button.Name, out command))
             {
-                this.Send(command[2], command[3]);
+                this.Send(command[first], command[first + 1]);
             }
         }
 
